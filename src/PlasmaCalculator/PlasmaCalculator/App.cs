@@ -1,0 +1,9 @@
+using Xamarin.Forms;
+
+namespace PlasmaCalculator {
+    public class App : Application {
+        public App() {
+            MainPage = new MainPage();
+        }
+    }
+}

@@ -6,7 +6,7 @@ namespace PlasmaCalculator {
         private int _amp;
         private int _pier;
         private int _thicc;
-        private int _curry;
+        private int _currency;
 
         public double FinalPrice { get; private set; }
 
@@ -23,7 +23,7 @@ namespace PlasmaCalculator {
             _amp = AmpPicker.SelectedIndex;
             _pier = PierPicker.SelectedIndex;
             _thicc = ThiccPicker.SelectedIndex;
-            _curry = CurrencyPicker.SelectedIndex;
+            _currency = CurrencyPicker.SelectedIndex;
         }
 
         public void Handle_AmpPicker(object sender, EventArgs e) {
@@ -42,7 +42,7 @@ namespace PlasmaCalculator {
         }
 
         public void Handle_CurrencyPicker(object sender, EventArgs e) {
-            _curry = CurrencyPicker.SelectedIndex;
+            _currency = CurrencyPicker.SelectedIndex;
             CurrencyCheck();
         }
 
@@ -52,7 +52,7 @@ namespace PlasmaCalculator {
         }
 
         private void CurrencyCheck() {
-            string currency = CurrencyPicker.Items[_curry];
+            string currency = CurrencyPicker.Items[_currency];
             switch (currency) {
                 case "USD":
                     appresult.Text = FinalPriceUSD.ToString() + " " + currency;
